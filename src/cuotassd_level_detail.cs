@@ -98,7 +98,7 @@ namespace GeneXus.Programs
 		{
 			// StringUtil.Str pads the id to width 8 with no decimals, so ids 7 and 0007 share one
 			// key, e.g. "gxid_       7". Both session keys below derive from this prefix.
-			Gxids = "gxid_" + StringUtil.Str( (decimal)(AV15gxid), 8, 0);
+			Gxids = "gxid_" + StringUtil.Str( AV15gxid, 8, 0);
 			// An empty value means this screen id has not run yet in this session. Only then is
 			// the caller's filter read; later calls ignore aP2_cEstadoStr and reuse the stored
 			// filter.

@@ -121,7 +121,7 @@ namespace GeneXus.Programs
          // The session key is built from gxid formatted as an 8-character number with no decimals.
          // Any code that reads or writes these session values must build the key the same way, or
          // it will address a different entry.
-         Gxids = "gxid_"+StringUtil.Str( (decimal)(AV15gxid), 8, 0);
+         Gxids = "gxid_"+StringUtil.Str( AV15gxid, 8, 0);
          // The status filter comes from the session entry for this gxid, not from aP2_cEstadoStr.
          // Callers change the filter by updating the session before they call.
          AV5cEstado.FromJSonString( Gxwebsession.Get(Gxids+"gxvar_Cestado"), null);
@@ -376,7 +376,7 @@ namespace GeneXus.Programs
             worker.cleanup( );
             // The result is wrapped for its REST form. Each item is serialized through its REST
             // interface type.
-            executeReturn = new GxGenericCollection<SdtCuotasSD_Level_Detail_DataGridSdt_Item_RESTInterface>((IGxCollection) aP6_GXM5RootCol );
+            executeReturn = new GxGenericCollection<SdtCuotasSD_Level_Detail_DataGridSdt_Item_RESTInterface>( aP6_GXM5RootCol );
             return executeReturn;
          }
          catch ( Exception e )
