@@ -174,18 +174,15 @@ namespace GeneXus.Programs
             }
             else if ( StringUtil.StrCmp(A19Estado, "En Curso") == 0 )
             {
-               Gxdynprop1 = "TableEnCurso";
-               Gxdynprop = Gxdynprop+(StringUtil.StrCmp(Gxdynprop, "")==0 ? "" : ", ")+"[\"Tableestado\",\"Class\",\""+StringUtil.JSONEncode( Gxdynprop1)+"\"]";
+               Gxdynprop = Gxdynprop+(StringUtil.StrCmp(Gxdynprop, "")==0 ? "" : ", ")+"[\"Tableestado\",\"Class\",\""+StringUtil.JSONEncode( "TableEnCurso")+"\"]";
             }
             else if ( StringUtil.StrCmp(A19Estado, "Por vencer") == 0 )
             {
-               Gxdynprop2 = "TablePorVencer";
-               Gxdynprop = Gxdynprop+(StringUtil.StrCmp(Gxdynprop, "")==0 ? "" : ", ")+"[\"Tableestado\",\"Class\",\""+StringUtil.JSONEncode( Gxdynprop2)+"\"]";
+               Gxdynprop = Gxdynprop+(StringUtil.StrCmp(Gxdynprop, "")==0 ? "" : ", ")+"[\"Tableestado\",\"Class\",\""+StringUtil.JSONEncode( "TablePorVencer")+"\"]";
             }
             else if ( StringUtil.StrCmp(A19Estado, "Pagadas") == 0 )
             {
-               Gxdynprop3 = "TablePagadas";
-               Gxdynprop = Gxdynprop+(StringUtil.StrCmp(Gxdynprop, "")==0 ? "" : ", ")+"[\"Tableestado\",\"Class\",\""+StringUtil.JSONEncode( Gxdynprop3)+"\"]";
+               Gxdynprop = Gxdynprop+(StringUtil.StrCmp(Gxdynprop, "")==0 ? "" : ", ")+"[\"Tableestado\",\"Class\",\""+StringUtil.JSONEncode( "TablePagadas")+"\"]";
             }
             AV25GXM4CuotasSD_Level_Detail_DataGridSdt.gxTpr_Pcplanpagoid = A23PCPlanPagoID;
             AV25GXM4CuotasSD_Level_Detail_DataGridSdt.gxTpr_Planpagodocumentadofolio = A7PlanPagoDocumentadoFolio;
@@ -259,9 +256,6 @@ namespace GeneXus.Programs
          A11ContratanteNombreCompleto = "";
          AV25GXM4CuotasSD_Level_Detail_DataGridSdt = new SdtCuotasSD_Level_Detail_DataGridSdt_Item(context);
          Gxdynprop = "";
-         Gxdynprop1 = "";
-         Gxdynprop2 = "";
-         Gxdynprop3 = "";
          // The row buffers are bound by position. Their order must match the column order the
          // cursor returns, with each nullable column followed by its null flag.
          pr_default = new DataStoreProvider(context, new cuotassd_level_detail_datagrid__default(),
@@ -285,9 +279,6 @@ namespace GeneXus.Programs
       private long A23PCPlanPagoID ;
       private String Gxids ;
       private String scmdbuf ;
-      private String Gxdynprop1 ;
-      private String Gxdynprop2 ;
-      private String Gxdynprop3 ;
       private bool n13ContratanteRut ;
       private bool n4CorredorId ;
       private bool n19Estado ;
