@@ -173,12 +173,10 @@ namespace GeneXus.Programs
 				}
 				cuotassd_level_detail worker = new cuotassd_level_detail(context) ;
 				worker.IsMain = RunAsMain ;
-				long gxCorredorId = 0;
 				// Non-numeric text goes through NumberUtil.Val before the cast; the gxid cast to
 				// int can overflow for values beyond its range.
-				gxCorredorId = (long)(NumberUtil.Val( CorredorId, "."));
-				int gxgxid = 0;
-				gxgxid = (int)(NumberUtil.Val( gxid, "."));
+				long gxCorredorId = (long)(NumberUtil.Val( CorredorId, "."));
+				int gxgxid = (int)(NumberUtil.Val( gxid, "."));
 				SdtCuotasSD_Level_DetailSdt gxSdtCuotasSD_Level_DetailSdt=objSdtCuotasSD_Level_DetailSdt_RESTInterface.sdt;
 				// The out argument replaces the preset sdt with the worker's result, which is then
 				// wrapped for JSON.
