@@ -228,7 +228,6 @@ namespace GeneXus.Programs
          Gxids = "";
          AV5cEstado = new GxSimpleCollection<string>();
          Gxwebsession = context.GetSession();
-         scmdbuf = "";
          A19Estado = "";
          P00002_A13ContratanteRut = new string[] {""} ;
          P00002_n13ContratanteRut = new bool[] {false} ;
@@ -278,7 +277,6 @@ namespace GeneXus.Programs
       private long AV19count ;
       private long A23PCPlanPagoID ;
       private String Gxids ;
-      private String scmdbuf ;
       private bool n13ContratanteRut ;
       private bool n4CorredorId ;
       private bool n19Estado ;
